@@ -29,7 +29,7 @@ public class Music_playerLv : MonoBehaviour {
 		PlayerAudio = GameObject.FindGameObjectWithTag ("Audio").GetComponent<AudioSource> ();
 
 		on = PlayerPrefs.GetInt ("on");
-		off = PlayerPrefs.GetInt ("off");
+		off = PlayerPrefs.GetInt ("off", 1);
 
 		// on==1 is checked before off==0, so sound on takes priority; with neither key saved,
 		// nothing is changed.

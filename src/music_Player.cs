@@ -23,10 +23,10 @@ public class music_Player : MonoBehaviour {
 	// Use this for initialization
 	void Awake(){
 
-		// GetInt returns 0 for a missing key, so on a first run neither branch matches and the
+		// A missing off key reads as 1, so on a first run neither branch matches and the
 		// scene's default audio state stays.
 		on = PlayerPrefs.GetInt ("on");
-		off =PlayerPrefs.GetInt ("off");
+		off =PlayerPrefs.GetInt ("off", 1);
 	
 		if (on == 1) {
 			M_Player.enabled = true;
