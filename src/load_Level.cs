@@ -177,8 +177,7 @@ public class load_Level : MonoBehaviour {
 	}
 	public void QuitYes() {
 		Time.timeScale = 1;//resume time 
-		// Started by name with argument 1, so it requires a coroutine named exactly "changeScene";
-		// the loaders below are named changeScene1 to changeScene4.
+		// Started by name with argument 1: changeScene loads the menu and level map.
 		StartCoroutine("changeScene",1);
 	}
 	public void QuitNo() {
@@ -279,6 +278,17 @@ public class load_Level : MonoBehaviour {
 			
 			
 		}
+		
+	}
+	
+	/// <summary>
+	/// Loads build index x with no loading screen, such as the menu and level map for QuitYes.
+	/// </summary>
+	IEnumerator changeScene(int x){
+		
+		ao = SceneManager.LoadSceneAsync (x);
+		
+		yield return ao;
 		
 	}
 	

@@ -68,4 +68,13 @@ public class MenuTests : Play
         Do("click Menu ExitGameIcon", "click Menu ExitGameYes");
         Shows("Cover shown", "application quit");
     }
+
+    [Fact]
+    public void QuitYesLeavesTheLevelForTheMapWithTimeRunning()
+    {
+        Start("3_level", "key Escape", "key Escape", "click Menu QuitYes", "wait 0.1");
+        Assert.Equal("_storyLine", Scene);
+        Assert.Equal(1f, Time.timeScale);
+        Assert.Empty(Errors);
+    }
 }
