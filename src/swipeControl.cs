@@ -735,7 +735,7 @@ public class swipeControl : MonoBehaviour
 			transform.position = CamPoints [6].transform.position - offset;
 			desiredPosition = transform.position;
 
-			for (int i = 0; i < 19; i++) {
+			for (int i = 0; i < 18; i++) {
 				Icons [i].SetActive (true);
 				button [i].GetComponent<Button>().interactable = true;
 
@@ -762,7 +762,7 @@ public class swipeControl : MonoBehaviour
 			PlayerPrefs.SetInt ("stage19Open", 2);
 			transform.position = CamPoints [7].transform.position - offset;
 			desiredPosition = transform.position;
-			for (int i = 0; i < 21; i++) {
+			for (int i = 0; i < 20; i++) {
 				Icons [i].SetActive (true);
 				button [i].GetComponent<Button>().interactable = true;
 

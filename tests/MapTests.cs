@@ -66,4 +66,16 @@ public class MapTests : Play
         Start("_storyLine", "swipe 40 -20", "swipe 100 -80", "wait 1");
         Assert.Equal("(1.00, 2.50, 0.00)", Find("MapCamera").transform.position.ToString());
     }
+
+    [Theory]
+    [InlineData(17, 18)]
+    [InlineData(19, 20)]
+    public void WinningAStageOpensTheNextLevelOnly(int won, int open)
+    {
+        Start("_storyLine", "pref Level" + won + " 1", "wait 10.1");
+        Assert.Equal(open, Buttons());
+        Assert.Equal(open, Open("Icon", o => o.activeSelf));
+        Shows("[10.00] LevelLabel text \"" + open + "\"");
+        Assert.Empty(Errors);
+    }
 }
