@@ -21,7 +21,6 @@ public class BallIdle : MonoBehaviour
     void position()
     {
         Vector3 vect3 = new Vector3(0f, 0f, 0f);
-        vect3 = transform.position;
         if (transform.position!=vect3)
         {
             ball.SetActive(true);

@@ -50,6 +50,16 @@ public class LevelObjectTests : Play
     }
 
     [Fact]
+    public void IdleBallMovedOffTheOriginHandsOverToTheBall()
+    {
+        Start("1_level", "wait 0.1");
+        Assert.True(Shown("IdleBall"));
+        Do("move IdleBall 0 0 1", "wait 0.1");
+        Assert.False(Shown("IdleBall"));
+        Assert.True(Shown("Ball"));
+    }
+
+    [Fact]
     public void ClickPlacesTheMarkerOnTheGroundAndSendsItOn()
     {
         Start("7_level", "wait 0.1");
