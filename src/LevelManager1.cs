@@ -183,6 +183,8 @@ public class LevelManager1 : MonoBehaviour
     {
         if (other.gameObject.CompareTag("Ball"))
         {
+            // Reaching the exit ends a timed level's countdown.
+            StopAllCoroutines();
             if (SceneManager.GetActiveScene().name == lv1)
             {
                 PlayWIn();
@@ -491,8 +493,7 @@ public class LevelManager1 : MonoBehaviour
         clock.SetActive(true);
         Clock_hand.SetActive(true);
         Clock_hand.GetComponent<Animator>().Play("Clock_Hand");
-        // Nothing stops this coroutine when the ball reaches the exit, so the fail sequence still
-        // runs at the deadline unless the scene has already changed.
+        // OnTriggerEnter stops this coroutine when the ball reaches the exit.
         yield return new WaitForSeconds(64.0f);
         sourcePlayer.Play();
         ball.GetComponent<Rigidbody>().useGravity = false;

@@ -31,6 +31,15 @@ public class LevelTests : Play
     }
 
     [Fact]
+    public void ExitReachedInTheLastSecondsEndsTheCountdown()
+    {
+        Start("5_level", "wait 62", "move Ball -20 0 0", "wait 10");
+        Shows("[62.00] LevelPass plays LevelPassed", "scene _storyLine (1) loaded");
+        Assert.DoesNotContain("LevelFail shown", Screen);
+        Assert.DoesNotContain("Audio1 plays", Screen);
+    }
+
+    [Fact]
     public void NoLivesLeftFailTheLevelAndNoGoesBackToTheMap()
     {
         Start("2_level", "wait 1", "text HealthText 0", "wait 0.1");
