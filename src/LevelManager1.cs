@@ -742,16 +742,13 @@ public class LevelManager1 : MonoBehaviour
     }
 
 
-    /// <summary>
-    /// The level number text is left empty on this level instead of showing "14".
-    /// </summary>
     void Level14()
     {
         Health = 4;
 
         Blub = 16;
         forAllLevels();
-        LevelNumber.text = string.Empty;
+        LevelNumber.text = "14";
 
     }
 

@@ -11,6 +11,8 @@ public class LevelTests : Play
         Start("5_level", "wait 0.1");
         Assert.Equal(new[] { "5", "1", "0" }, new[] { Text("LevelID"), Text("HealthText"), Text("BlubText") });
         Shows("[0.00] ExitClose hidden", "[0.00] ExitOpen shown", "[0.00] Gate plays GateOpen");
+        Start("14_level", "wait 0.1");
+        Assert.Equal(new[] { "14", "4", "16" }, new[] { Text("LevelID"), Text("HealthText"), Text("BlubText") });
     }
 
     [Fact]
