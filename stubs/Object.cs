@@ -13,9 +13,9 @@ namespace UnityEngine
         public virtual string name { get { return objectName; } set { objectName = value; } }
 
         /// <summary>The object goes at the end of the frame, with its coroutines.</summary>
-        public static void Destroy(Object obj)
+        public static void Destroy(GameObject obj)
         {
-            Host.Destroy((obj as Component)?.gameObject ?? (GameObject)obj);
+            Host.Destroy(obj);
         }
 
         /// <summary>A copy with copies of its components, at the given place, awake if active.</summary>

@@ -45,7 +45,11 @@ public class MenuTests : Play
         Assert.Equal(1f, Time.timeScale);
         Do("key Menu", "key Menu");
         Assert.True(Shown("Pause") && !Shown("QuitDialog"));
-        Do("click Menu QuitLevel", "click Menu ReStratLevel", "wait 0.1");
+        Do("click Menu ResumeLevel", "click Menu PauseLevel");
+        Assert.True(Shown("Pause") && Time.timeScale == 0f);
+        Do("click Menu QuitLevel");
+        Assert.True(Shown("QuitDialog") && !Shown("Pause"));
+        Do("click Menu ReStratLevel", "wait 0.1");
         Assert.Equal(2, Count("scene 3_level (4) loaded"));
         Assert.Equal(1f, Time.timeScale);
     }
