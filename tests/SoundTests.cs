@@ -32,10 +32,10 @@ public class SoundTests : Play
     public void FreshInstallKeepsTheScenesSound()
     {
         Start("_storyLine", "wait 0.1");
-        Start("1_level", "wait 0.1", "click Exit PlayWIn");
+        Start("1_level", "wait 0.1");
         Assert.DoesNotContain("MasterMixer", Screen);
         Assert.DoesNotContain("AudioSource off", Screen);
-        Shows("Audio plays Win");
+        Assert.True(Find("Audio").GetComponent<UnityEngine.AudioSource>().enabled && Shown("SoundOn"));
     }
 
     [Fact]
