@@ -239,7 +239,7 @@ namespace UnityEngine
             }
         }
 
-        internal static IEnumerable<BoxCollider> Colliders()
+        internal static List<BoxCollider> Colliders()
         {
             return objects.Where(o => o.activeSelf).SelectMany(o => o.components.OfType<BoxCollider>()).Where(c => c.enabled).ToList();
         }
@@ -306,7 +306,7 @@ namespace UnityEngine
         /// <summary>OnTriggerEnter to both objects as two boxes start to overlap, OnTriggerExit as they part.</summary>
         static void Contacts()
         {
-            List<BoxCollider> boxes = Colliders().ToList();
+            List<BoxCollider> boxes = Colliders();
             HashSet<(Collider, Collider)> now = new HashSet<(Collider, Collider)>();
             for (int i = 0; i < boxes.Count; i++)
             {
