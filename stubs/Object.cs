@@ -83,14 +83,7 @@ namespace UnityEngine
 
         public T GetComponent<T>() where T : Component
         {
-            foreach (Component part in components)
-            {
-                if (part is T found)
-                {
-                    return found;
-                }
-            }
-            return null;
+            return components.OfType<T>().FirstOrDefault();
         }
 
         public T[] GetComponents<T>() where T : Component
