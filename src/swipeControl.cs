@@ -704,7 +704,7 @@ public class swipeControl : MonoBehaviour
 			Advertisement.Show ();
 			StartCoroutine ("waitingTime16");
 			PlayerPrefs.SetInt ("stage15Open", 2);
-			transform.position = CamPoints [6].transform.position - offset;
+			transform.position = CamPoints [5].transform.position - offset;
 			desiredPosition = transform.position;
 			for (int i = 0; i < 16; i++) {
 				Icons [i].SetActive (true);
@@ -746,9 +746,9 @@ public class swipeControl : MonoBehaviour
 			Advertisement.Show ();
 			StartCoroutine ("waitingTime19");
 			PlayerPrefs.SetInt ("stage18Open", 2);
-			transform.position = CamPoints [7].transform.position - offset;
+			transform.position = CamPoints [6].transform.position - offset;
 			desiredPosition = transform.position;
-			for (int i = 0; i < 20; i++) {
+			for (int i = 0; i < 19; i++) {
 				Icons [i].SetActive (true);
 				button [i].GetComponent<Button>().interactable = true;
 
