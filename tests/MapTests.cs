@@ -68,14 +68,15 @@ public class MapTests : Play
     }
 
     [Theory]
-    [InlineData(17, 18)]
-    [InlineData(19, 20)]
-    public void WinningAStageOpensTheNextLevelOnly(int won, int open)
+    [InlineData(1, 2, 11)]
+    [InlineData(17, 18, 10)]
+    [InlineData(19, 20, 10)]
+    public void WinningAStageOpensTheNextLevelOnly(int won, int open, int reveal)
     {
-        Start("_storyLine", "pref Level" + won + " 1", "wait 10.1");
+        Start("_storyLine", "pref Level" + won + " 1", "wait " + reveal + ".1");
         Assert.Equal(open, Buttons());
         Assert.Equal(open, Open("Icon", o => o.activeSelf));
-        Shows("[10.00] LevelLabel text \"" + open + "\"");
+        Shows("[" + reveal + ".00] LevelLabel text \"" + open + "\"");
         Assert.Empty(Errors);
     }
 }
