@@ -503,7 +503,8 @@ public class swipeControl : MonoBehaviour
 			// Coroutines are started by name so that the later StopCoroutine calls can stop them
 			// by the same string.
 			StartCoroutine ("waitingTime2");
-			// Only the first two icons and buttons are enabled. The other iterations of the loop do nothing.
+			// Only the first two icons and buttons are enabled. The other iterations of the loop do
+			// nothing.
 			for (int i = 0; i < 20; i++) {
 				if (i < 2) {
 
