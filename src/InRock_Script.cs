@@ -23,13 +23,11 @@ public class InRock_Script : MonoBehaviour
 
     IEnumerator count()
     {
-        int x=0;
         // i runs from 1 to 6: odd hides and even shows. The rock blinks three times over 0.6
         // seconds and ends visible just before it is destroyed.
         for(int i=1;i<7;i++)
         {
-            x = i;
-            Debug.Log(x);
+            Debug.Log(i);
             if(i%2==0)
             {
                 mr.enabled = true;

@@ -35,11 +35,9 @@ public class Level_1 : MonoBehaviour
     {
 
         ballControl.SetActive(false);
-        int x = 0;
         for (int i = 0; i < 15; i++)
         {
-            x = i;
-            Debug.Log(x);
+            Debug.Log(i);
             if (i == 5)
             {
 

@@ -261,12 +261,10 @@ public class load_Level : MonoBehaviour {
 	
 	IEnumerator go()
 	{
-		int x = 0;
 		for (int i = 0; i<6; i++) {
 			
-			x = i;
 			
-			Debug.Log (x);
+			Debug.Log (i);
 			
 			if (i == 0) {
 				
