@@ -20,8 +20,7 @@ public class BallIdle : MonoBehaviour
 
     void position()
     {
-        Vector3 vect3 = new Vector3(0f, 0f, 0f);
-        if (transform.position!=vect3)
+        if (transform.position!=Vector3.zero)
         {
             ball.SetActive(true);
             this.gameObject.SetActive(false);
