@@ -28,7 +28,6 @@ public class Carton : MonoBehaviour
             // reaction.
             box.GetComponent<MeshRenderer>().enabled=false;
             this.gameObject.GetComponent<BoxCollider>().enabled = false;
-            this.gameObject.GetComponent<BoxCollider>().enabled = false;
 
 
 
